@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// This class is empty.
+/// </summary>
+public class TimeCount : MonoBehaviour {
+	}

@@ -1,0 +1,50 @@
+using UnityEngine;
+using System.Collections;
+
+public class deerAnimation : MonoBehaviour {
+
+	public bool isStagdie;
+	private NavMeshAgent agent;
+	// Use this for initialization
+	void Start () {
+		// Each new deer resets the shared kill count, so spawned copies also reset it.
+		PlayerPrefs.SetInt ("Sragdied", 0);
+		agent = this.gameObject.GetComponent<NavMeshAgent>();
+	
+		}
+		
+		void OnCollisionEnter(Collision col)
+		{
+				if (col.gameObject.tag == "Bullet") {
+					// The deer stops moving when hit; the kill is counted after the hit and death
+					// animations, 4 seconds in total.
+					agent.Stop();
+			        this.gameObject.animation.Play("getHit_");
+					StartCoroutine(Example());
+
+				}
+
+		}
+
+		// Update is called once per frame
+		void Update () {
+
+		}
+
+	IEnumerator Example()
+	{	
+		yield return new WaitForSeconds(1);
+		this.gameObject.animation.Play("death_");
+		yield return new WaitForSeconds(3);
+		PlayerPrefs.SetInt ("Sragdied", PlayerPrefs.GetInt("Sragdied")+1);
+		isStagdie=true;
+		// On levels 4 and 5, a new deer spawns at a fixed point each time one is killed.
+		if(PlayerPrefs.GetInt("CurrentSelectedLevel") == 4 || PlayerPrefs.GetInt("CurrentSelectedLevel") == 5)
+		{
+			Instantiate(this.gameObject,new Vector3(-679.44f, 14.0f, 89.39f),Quaternion.Euler(0,180, 0));
+	
+		}
+		Destroy (this.gameObject);
+		
+	}
+}
