@@ -1,0 +1,7 @@
+// Stand-in for Unity's Behaviour: a component that can be enabled and disabled.
+namespace UnityEngine;
+
+public class Behaviour : Component {
+
+	public bool enabled = true;
+}

@@ -1,0 +1,23 @@
+// Stand-in for Unity's Component: a part of a GameObject.
+namespace UnityEngine;
+
+public class Component : Object {
+
+	public GameObject gameObject;
+
+	public Transform transform {
+		get { return gameObject.transform; }
+	}
+
+	public T GetComponent<T> () where T : Component {
+		return gameObject.GetComponent<T> ();
+	}
+
+	internal Component Copy () {
+		return (Component)MemberwiseClone ();
+	}
+
+	internal override bool Dead () {
+		return gameObject.destroyed;
+	}
+}

@@ -1,0 +1,11 @@
+// Stand-in for Unity's Debug: the log is printed to standard output.
+using System;
+
+namespace UnityEngine;
+
+public static class Debug {
+
+	public static void Log (object message) {
+		Console.WriteLine (message);
+	}
+}
