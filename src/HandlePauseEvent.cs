@@ -13,8 +13,7 @@ public class HandlePauseEvent : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		// Input.GetTouch(0) requires at least one active touch this frame.
-		if(myimg.HitTest(Input.GetTouch(0).position))
+		if(Input.touchCount > 0 && myimg.HitTest(Input.GetTouch(0).position))
 		{
 			if(Input.GetTouch(0).phase == TouchPhase.Began)
 			{
