@@ -13,6 +13,8 @@ public class LevelSelection : MonoBehaviour
 
 		void OnEnable ()
 		{
+				// A new game has level 1 open; a saved value stays.
+				PlayerPrefs.SetInt ("LevelCompleted", PlayerPrefs.GetInt ("LevelCompleted", 1));
 				// Buttons at index i are unlocked while i is below "LevelCompleted"; with a value
 				// of 2, level buttons 0 and 1 open.
 				for (int i=0; i<9; i++) {

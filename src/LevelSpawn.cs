@@ -8,6 +8,9 @@ public class LevelSpawn : MonoBehaviour {
 		public Transform playerPosition;
 		// Use this for initialization
 		void Start () {
+		// A level starts with no kills and with game time running, also after a pause.
+		PlayerPrefs.SetInt ("Sragdied", 0);
+		Time.timeScale = 1;
 
 		// Each level sets its own countdown in seconds before its prefab is spawned at the origin.
 		switch (PlayerPrefs.GetInt("CurrentSelectedLevel")) {
@@ -55,7 +58,7 @@ public class LevelSpawn : MonoBehaviour {
 											break;
 
 										case 6:
-							Debug.Log("Level5 is selected");
+							Debug.Log("Level6 is selected");
 							player.transform.position=playerPosition.transform.position;
 							player.transform.rotation = playerPosition.transform.rotation;
 							GameObject.Find("Code").GetComponent<NewBehviour>().baseTime=130;

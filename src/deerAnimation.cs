@@ -7,8 +7,6 @@ public class deerAnimation : MonoBehaviour {
 	private NavMeshAgent agent;
 	// Use this for initialization
 	void Start () {
-		// Each new deer resets the shared kill count, so spawned copies also reset it.
-		PlayerPrefs.SetInt ("Sragdied", 0);
 		agent = this.gameObject.GetComponent<NavMeshAgent>();
 	
 		}
