@@ -19,9 +19,10 @@ public class Program {
 
 	public static string Do (string line) {
 		var words = line.Split (' ');
-		var target = words.Length > 1 ? GameObject.Find (line.Substring (words[0].Length + 1)) : null;
+		var name = line.Substring (words[0].Length).Trim ();
+		var target = GameObject.Find (name);
 		if ((words[0] == "click" || words[0] == "shoot") && target == null)
-			return "no active object named " + line.Substring (words[0].Length).Trim ();
+			return "no active object named " + name;
 		Action input = null;
 		switch (words[0]) {
 		case "click":
