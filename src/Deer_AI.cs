@@ -13,7 +13,7 @@ public class Deer_AI : MonoBehaviour
 				this.gameObject.animation.Play ("run_");
 				this.agent = this.gameObject.GetComponent<NavMeshAgent> ();
 				agent.SetDestination (target.position);
-				// Each deer runs toward the object named "Cube1" and is replaced after 15 seconds.
+				// Each deer runs toward the object named "Cube1" and is replaced after 15 seconds unless hit.
 				StartCoroutine (StagDestroy ());
 		}
 

@@ -23,6 +23,7 @@ public class LevelSelection : MonoBehaviour
 								buttonArray [i].gameObject.transform.Find("Sprite").gameObject.SetActive(false);
 								// Locked buttons get no click handler, so tapping them does
 								// nothing.
+								UIEventListener.Get(buttonArray [i]).onClick -= OnLevelSelect;
 								UIEventListener.Get(buttonArray [i]).onClick += OnLevelSelect;
 						}
 				}

@@ -5,6 +5,8 @@ public class deerAnimation : MonoBehaviour {
 
 	public bool isStagdie;
 	private NavMeshAgent agent;
+	// A deer already hit takes no more bullets, so its kill counts once.
+	private bool isHit;
 	// Use this for initialization
 	void Start () {
 		agent = this.gameObject.GetComponent<NavMeshAgent>();
@@ -13,10 +15,14 @@ public class deerAnimation : MonoBehaviour {
 		
 		void OnCollisionEnter(Collision col)
 		{
-				if (col.gameObject.tag == "Bullet") {
+				if (col.gameObject.tag == "Bullet" && !isHit) {
+					isHit = true;
 					// The deer stops moving when hit; the kill is counted after the hit and death
 					// animations, 4 seconds in total.
 					agent.Stop();
+					// A hit deer is no longer replaced at the end of its run, so its kill still counts.
+					if (GetComponent<DeerAI>() != null) GetComponent<DeerAI>().StopAllCoroutines();
+					if (GetComponent<Deer_AI>() != null) GetComponent<Deer_AI>().StopAllCoroutines();
 			        this.gameObject.animation.Play("getHit_");
 					StartCoroutine(Example());
 

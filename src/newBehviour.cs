@@ -64,6 +64,8 @@ public class NewBehviour : MonoBehaviour {
 								// depends on timeScale.
 								Time.timeScale = 1;
 						GameObject.Find("New Sprite").GetComponent<HandlePauseEvent>().myimg.enabled=true;
+						// The stopped tick has already taken its second, so the restart gives it back.
+						baseTime++;
 						StartCoroutine("timerCount");
 					
 						break;
@@ -76,16 +78,17 @@ public class NewBehviour : MonoBehaviour {
 
 				case "main":
 				GameObject.Find("Code").GetComponent<AudioSource>().PlayOneShot(btnSound);
+						Time.timeScale = 1;
 						Application.LoadLevel ("main Menu");
 						break;
 
 				case "next":
 				GameObject.Find("Code").GetComponent<AudioSource>().PlayOneShot(btnSound);
-				// "next" moves to the following level and unlocks it if it is the furthest level
-				// reached.
+				// "next" moves to the following level and unlocks it if it is the first locked
+				// level.
 				PlayerPrefs.SetInt("CurrentSelectedLevel",PlayerPrefs.GetInt("CurrentSelectedLevel")+1);
 				
-				if(PlayerPrefs.GetInt("CurrentSelectedLevel")== PlayerPrefs.GetInt("LevelCompleted"))
+				if(PlayerPrefs.GetInt("CurrentSelectedLevel")== PlayerPrefs.GetInt("LevelCompleted")+1)
 				{
 					PlayerPrefs.SetInt("LevelCompleted",PlayerPrefs.GetInt("LevelCompleted")+1);
 				}

@@ -1,4 +1,7 @@
 // Stand-in for Unity's Component: a part of a GameObject.
+using System;
+using System.Reflection;
+
 namespace UnityEngine;
 
 public class Component : Object {
@@ -13,8 +16,12 @@ public class Component : Object {
 		return gameObject.GetComponent<T> ();
 	}
 
+	// As in Unity, a copy takes the public fields; the others start anew.
 	internal Component Copy () {
-		return (Component)MemberwiseClone ();
+		var copy = (Component)Activator.CreateInstance (GetType (), true);
+		foreach (var f in GetType ().GetFields (BindingFlags.Instance | BindingFlags.Public))
+			f.SetValue (copy, f.GetValue (this));
+		return copy;
 	}
 
 	internal override bool Dead () {

@@ -70,8 +70,6 @@ public class GameObject : Object {
 		foreach (var c in components.Where (c => !(c is Transform))) {
 			var k = c.Copy ();
 			k.gameObject = copy;
-			if (k is MonoBehaviour m)
-				m.started = false;
 			copy.components.Add (k);
 		}
 		foreach (var child in transform.children)

@@ -36,6 +36,10 @@ public class MonoBehaviour : Behaviour {
 		Engine.coroutines.RemoveAll (c => c.routine == routine);
 	}
 
+	public void StopAllCoroutines () {
+		Engine.coroutines.RemoveAll (c => c.owner == this);
+	}
+
 	public static void print (object message) {
 		Debug.Log (message);
 	}

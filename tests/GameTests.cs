@@ -126,7 +126,7 @@ public class GameTests {
 		Assert.True (GameObject.Find ("New Sprite").GetComponent<GUITexture> ().enabled);
 		Assert.True (GameObject.Find ("Player").GetComponent<FPSInputControllerMobile> ().enabled);
 		Program.Do ("wait 1.5");
-		Assert.Equal ("67", Game ().Timer.text);
+		Assert.Equal ("68", Game ().Timer.text);
 	}
 
 	[Fact]
@@ -140,11 +140,11 @@ public class GameTests {
 		Program.Do ("click PauseBtn");
 		Program.Do ("click main");
 		Assert.True (Shown ("level1"));
+		Assert.Equal (1, Time.timeScale);
 	}
 
 	[Fact]
-	public void NextMovesToTheNextLevelButLevelSixHasNone () {
-		PlayerPrefs.SetInt ("LevelCompleted", 2);
+	public void NextMovesToTheNextLevelAndOpensItOnceButLevelSixHasNone () {
 		Play (1);
 		PlayerPrefs.SetInt ("Sragdied", 2);
 		Program.Do ("wait 1.1");
@@ -152,6 +152,10 @@ public class GameTests {
 		Program.Do ("wait 0.2");
 		Assert.True (Shown ("Level2"));
 		Assert.Equal (2, PlayerPrefs.GetInt ("CurrentSelectedLevel"));
+		Assert.Equal (2, PlayerPrefs.GetInt ("LevelCompleted"));
+		PlayerPrefs.SetInt ("Sragdied", 3);
+		Program.Do ("wait 1.1");
+		Program.Do ("click next");
 		Assert.Equal (3, PlayerPrefs.GetInt ("LevelCompleted"));
 		Play (6);
 		PlayerPrefs.SetInt ("Sragdied", 10);
@@ -177,6 +181,8 @@ public class GameTests {
 		Play (1);
 		GameObject.Find ("Deer1").SendMessage ("OnCollisionEnter", new Collision { gameObject = GameObject.Find ("Cube") });
 		Assert.DoesNotContain ("getHit_", log.ToString ());
+		Program.Do ("wait 12");
+		Program.Do ("shoot Deer1");
 		Program.Do ("shoot Deer1");
 		Assert.Contains ("Deer1 stops", log.ToString ());
 		Assert.Contains ("plays getHit_", log.ToString ());
