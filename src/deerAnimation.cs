@@ -24,7 +24,7 @@ public class deerAnimation : MonoBehaviour {
 					if (GetComponent<DeerAI>() != null) GetComponent<DeerAI>().StopAllCoroutines();
 					if (GetComponent<Deer_AI>() != null) GetComponent<Deer_AI>().StopAllCoroutines();
 			        this.gameObject.animation.Play("getHit_");
-					StartCoroutine(Example());
+					StartCoroutine(Die());
 
 				}
 
@@ -35,7 +35,7 @@ public class deerAnimation : MonoBehaviour {
 
 		}
 
-	IEnumerator Example()
+	IEnumerator Die()
 	{	
 		yield return new WaitForSeconds(1);
 		this.gameObject.animation.Play("death_");
