@@ -15,12 +15,11 @@ public class WWWTextureLoader : EventDispatcher {
 	{
 		_url = url;
 
-		// The URL is kept in a field, so a second call before the first load finishes makes both
-		// coroutines read the newer URL.
-		StartCoroutine (LoadCoroutin ());
+		// The coroutine reads the URL as it starts, so a later call does not change this load.
+		StartCoroutine (LoadCoroutine ());
 	}
 
-	IEnumerator LoadCoroutin()
+	IEnumerator LoadCoroutine()
 	{
 		WWW www = new WWW (_url);
 
