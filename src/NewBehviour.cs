@@ -128,7 +128,7 @@ public class NewBehviour : MonoBehaviour {
 		{
 		// Pausing shows a Heyzap interstitial before the game freezes.
 		Heyzap.HZInterstitialAd.Show();
-			(pauseBtn).SetActive (false);
+			pauseBtn.SetActive (false);
 			// timeScale 0 stops the deer and any other WaitForSeconds coroutines.
 			Time.timeScale = 0;
 			this.pausePanel.SetActive (true);
